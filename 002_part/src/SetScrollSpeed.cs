@@ -4,6 +4,10 @@ using UnityEngine;
 [Serializable]
 public partial class SetScrollSpeed : MonoBehaviour
 {
+    public float speed;
+    public bool flipDirection;
+    private float timer;
+
     public virtual void Update()
     {
         // flipDirection negates speed, so the timer can run negative.

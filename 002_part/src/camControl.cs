@@ -4,6 +4,8 @@ using UnityEngine;
 [Serializable]
 public partial class camControl : MonoBehaviour
 {
+    private float xx, yy;
+
     public virtual void Update()
     {
         xx += Input.GetAxis("Mouse X") * 5;

@@ -4,6 +4,9 @@ using UnityEngine;
 [Serializable]
 public partial class menügirişleri : MonoBehaviour
 {
+    public GameObject sollalio, SES, isik;
+    public string OYUNRATE;
+
     public virtual void playbutonu() => Application.LoadLevel(2);
 
     public virtual void exitbutonu() => Application.Quit();

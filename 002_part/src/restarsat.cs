@@ -4,6 +4,8 @@ using UnityEngine;
 [Serializable]
 public partial class restarsat : MonoBehaviour
 {
+    public GameObject lo;
+
     public virtual void Start() { }
 
     public virtual void Update() { }
