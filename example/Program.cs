@@ -43,7 +43,9 @@ public static class Program
         Add("orbitCam").AddComponent<CarCamAround>().target = player;
         Add("freeCam").AddComponent<camControl>();
         Add("prop").AddComponent<Rotate>().speed = new Vector3(0, 30, 0);
-        Add("road").AddComponent<Renderer>().gameObject.AddComponent<SetScrollSpeed>().speed = 0.5f;
+        GameObject road = Add("road");
+        road.AddComponent<Renderer>();
+        road.AddComponent<SetScrollSpeed>().speed = 0.5f;
         Send("Start");
     }
 

@@ -60,7 +60,7 @@ public class Transform : Component
     public void LookAt(Vector3 worldPosition)
     {
         N.Vector3 direction = N.Vector3.Normalize(worldPosition - position);
-        localRotation = Quaternion.Euler(-Degrees(MathF.Asin(direction.Y)), Degrees(MathF.Atan2(direction.X, direction.Z)), 0);
+        localRotation = Quaternion.Euler(Degrees(-MathF.Asin(direction.Y)), Degrees(MathF.Atan2(direction.X, direction.Z)), 0);
     }
 }
 
