@@ -51,10 +51,10 @@ public partial class CarCamAround : MonoBehaviour
         // Factor 10 means at 60 fps the camera closes about a sixth of the gap per frame.
         transform.position = Vector3.Lerp(transform.position, pos, Time.deltaTime * 10);
 
-        Vector3 lookold = target.position;
+        Vector3 lookPoint = target.position;
         // Looks at the target's ground point, not its pivot, so the view tilts downward.
-        lookold.y = 0;
-        transform.LookAt(lookold);
+        lookPoint.y = 0;
+        transform.LookAt(lookPoint);
     }
 
     public virtual void Main() { }
